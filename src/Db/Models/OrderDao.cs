@@ -1,0 +1,6 @@
+namespace RkPrivolixSender.Db.Models;
+
+public class OrderDao
+{
+    public int Id { get; set; }
+}
